@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine: only the members that Patcher.cs calls.
+namespace UnityEngine
+{
+	public class MonoBehaviour { }
+	public enum RuntimePlatform { WindowsEditor, WindowsPlayer, OSXEditor, OSXPlayer }
+	public static class Application { public static RuntimePlatform platform; }
+
+	public static class Debug {
+		public static void Log (object message)
+		{
+			System.Console.WriteLine (message);
+		}
+	}
+
+	public class WWW {
+		public string text = string.Empty;
+
+		public WWW (string url)
+		{
+			try { text = new System.Net.Http.HttpClient ().GetStringAsync (url).Result; }
+			catch (System.Exception) { }
+		}
+	}
+}
