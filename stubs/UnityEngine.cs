@@ -18,7 +18,7 @@ namespace UnityEngine
 		public WWW (string url)
 		{
 			try { text = new System.Net.Http.HttpClient ().GetStringAsync (url).Result; }
-			catch (System.Exception) { }
+			catch { }
 		}
 	}
 }

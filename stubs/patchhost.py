@@ -6,7 +6,6 @@ class Host(BaseHTTPRequestHandler):
 	def do_GET(self):
 		body = sys.argv[1].encode()
 		self.send_response(200)
-		self.send_header("Content-Length", str(len(body)))
 		self.end_headers()
 		self.wfile.write(body)
 

@@ -5,7 +5,7 @@ pass=0 fail=0
 check() # version, platform, expected line, log it is in
 {
 	python3 stubs/patchhost.py $1 2>tests/host.log & host=$!
-	sleep 1
+	until python3 -c "import socket; socket.create_connection(('127.0.0.1', 8080))" 2>/dev/null; do sleep .1; done
 	http_proxy=http://127.0.0.1:8080 dotnet bin/Debug/net10.0/Patcher.dll $2 >tests/out.log
 	kill $host; wait $host 2>/dev/null
 	if grep -qF "$3" tests/$4.log; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1 $2"; fi
