@@ -1,5 +1,4 @@
-// Does the Unity player's part: runs Patcher's Start coroutine as the platform named in args[0].
-using System;
+// The Unity player's part: runs Patcher's Start coroutine as the platform in args[0].
 using System.Collections;
 using System.Reflection;
 using UnityEngine;
@@ -7,9 +6,8 @@ using UnityEngine;
 public static class Player {
 	public static void Main (string[] args)
 	{
-		Application.platform = (RuntimePlatform)Enum.Parse (typeof (RuntimePlatform), args[0]);
-		MethodInfo start = typeof (Patcher).GetMethod ("Start", BindingFlags.Instance | BindingFlags.NonPublic);
-		IEnumerator routine = (IEnumerator)start.Invoke (new Patcher (), null);
+		Application.platform = (RuntimePlatform)System.Enum.Parse (typeof (RuntimePlatform), args[0]);
+		IEnumerator routine = (IEnumerator)typeof (Patcher).GetMethod ("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke (new Patcher (), null);
 		while (routine.MoveNext ()) { }
 	}
 }

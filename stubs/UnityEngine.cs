@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that Patcher.cs calls.
+// Stand-in for the Unity engine: what Patcher.cs calls.
 namespace UnityEngine
 {
 	public class MonoBehaviour { }

@@ -1,12 +1,11 @@
-# Stand-in for the game's web host: answers every GET on 127.0.0.1:8080 with the version given.
+# Stand-in web host: answers each GET on 127.0.0.1:8080 with the version given.
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
 class Host(BaseHTTPRequestHandler):
 	def do_GET(self):
-		body = sys.argv[1].encode()
 		self.send_response(200)
 		self.end_headers()
-		self.wfile.write(body)
+		self.wfile.write(sys.argv[1].encode())
 
 HTTPServer(("127.0.0.1", 8080), Host).serve_forever()

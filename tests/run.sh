@@ -1,12 +1,14 @@
-#!/bin/sh
-# Runs each job through the real start against the stand-in host.
-cd "$(dirname "$0")/.." && dotnet build -v q >/dev/null || exit 1
+#!/bin/bash
+# Runs each job through the start against the stand-in host.
+cd "$(dirname "$0")/.." && dotnet build -v q >/dev/null || exit
 pass=0 fail=0
+export http_proxy=http://127.0.0.1:8080
+run="dotnet bin/Debug/net10.0/Patcher.dll"
 check() # version, platform, expected line, log it is in
 {
-	python3 stubs/patchhost.py $1 2>tests/host.log & host=$!
-	until python3 -c "import socket; socket.create_connection(('127.0.0.1', 8080))" 2>/dev/null; do sleep .1; done
-	http_proxy=http://127.0.0.1:8080 dotnet bin/Debug/net10.0/Patcher.dll $2 >tests/out.log
+	python3 stubs/patchhost.py "$1" 2>tests/host.log & host=$!
+	until : 2>/dev/null </dev/tcp/127.0.0.1/8080; do sleep .1; done
+	$run $2 >tests/out.log
 	kill $host; wait $host 2>/dev/null
 	if grep -qF "$3" tests/$4.log; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1 $2"; fi
 }
