@@ -16,13 +16,13 @@ public class Patcher : MonoBehaviour {
 	{
 		WWW patchwww = new WWW (patchUrl);
 		yield return patchwww;
-		if (patchwww.text == VERSION) 
+		if (patchwww.text.Trim () == VERSION) 
 		{
 			Debug.Log ("Up To Date");
-		} else
+		} else if (patchwww.error == null)
 		{
 			Debug.Log ("Download New Update");
-			WWW downloadwww = new WWW (DownloadUpdate (patchwww.text));
+			WWW downloadwww = new WWW (DownloadUpdate (patchwww.text.Trim ()));
 			yield return downloadwww;
 		}
 	}

@@ -13,12 +13,12 @@ namespace UnityEngine
 	}
 
 	public class WWW {
-		public string text = string.Empty;
+		public string text = string.Empty, error;
 
 		public WWW (string url)
 		{
 			try { text = new System.Net.Http.HttpClient ().GetStringAsync (url).Result; }
-			catch { }
+			catch (System.Exception e) { error = e.Message; }
 		}
 	}
 }

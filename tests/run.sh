@@ -12,8 +12,9 @@ check() # version, platform, expected line, log it is in
 	kill $host; wait $host 2>/dev/null
 	if grep -qF "$3" tests/$4.log; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1 $2"; fi
 }
-check 1.01 WindowsPlayer "Up To Date" out
-check 1.02 OSXPlayer "GET http://yoursite.example/release/build102.app" host
+check $'1.01\n' WindowsPlayer "Up To Date" out
+check $'1.02\n' OSXPlayer "GET http://yoursite.example/release/build102.app" host
 check 1.02 WindowsPlayer "GET http://www.indiedb.com/downloads/start/68182" host
+$run OSXPlayer | grep Download && fail=$((fail+1))
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
