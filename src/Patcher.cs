@@ -22,13 +22,13 @@ public class Patcher : MonoBehaviour {
 		} else if (patchwww.error == null)
 		{
 			Debug.Log ("Download New Update");
-			WWW downloadwww = new WWW (DownloadUpdate (patchwww.text.Trim ()));
+			WWW downloadwww = new WWW (GetDownloadUrl (patchwww.text.Trim ()));
 			yield return downloadwww;
 		}
 	}
 
 
-	private string DownloadUpdate(string version)
+	private string GetDownloadUrl(string version)
 	{
 		string build = version.Replace (".", string.Empty);
 		string url = string.Empty;
